@@ -91,7 +91,7 @@ public class barravida3 : MonoBehaviour {
 		GUI.EndGroup ();
 
 		//palomita
-		if (game2.palomitaenemy == 1) {
+		if (game3.palomitaenemy == 1) {
 						GUI.BeginGroup (new Rect (Screen.width - 600, Screen.height / 5 - 50, 100, 100));			
 						GUI.Box (new Rect (0, 0, 100, 100), imagenvs44, imgvs44);
 				
@@ -99,7 +99,7 @@ public class barravida3 : MonoBehaviour {
 			
 						GUI.EndGroup ();
 				}
-		if(game2.palomitaenemy == 2) {
+		if(game3.palomitaenemy == 2) {
 			GUI.BeginGroup (new Rect (Screen.width - 500, Screen.height / 5 - 50, 100, 100));			
 			GUI.Box (new Rect (0, 0, 100, 100), imagenvs2, imgvs2);
 			
@@ -109,7 +109,7 @@ public class barravida3 : MonoBehaviour {
 		}
 		
 		
-		if (game2.palomitawarrio == 1) {
+		if (game3.palomitawarrio == 1) {
 			GUI.BeginGroup (new Rect (Screen.width - 800, Screen.height / 5 - 50, 100, 100));			
 			GUI.Box (new Rect (0, 0, 100, 100), imagenvs444, imgvs444);
 			
@@ -117,7 +117,7 @@ public class barravida3 : MonoBehaviour {
 			
 			GUI.EndGroup ();
 		}
-		if(game2.palomitawarrio == 2) {
+		if(game3.palomitawarrio == 2) {
 			GUI.BeginGroup (new Rect (Screen.width - 900, Screen.height / 5- 50, 100, 100));			
 			GUI.Box (new Rect (0, 0, 100, 100), imagenvs4444, imgvs4444);
 			

@@ -595,7 +595,7 @@ public class controlador : MonoBehaviour {
 		
 		
 		//SI ME PEGA EL BOLON ME LAS REGRESO
-		if (collision.gameObject.name == "FireBeamMobile(Clone)" && !caido && !cubriendo) {
+		if (collision.gameObject.name == "FireBeamMobile(Clone)" && !caido && !cubrido) {
 							ataque = false;
 							ataque2 = false;
 							ataque3 = false;

@@ -489,9 +489,9 @@ public class controlador2 : MonoBehaviour {
 
 
         }
-        // The plasma projectile is checked against cubriendo, which is never set true, so blocking
-        // does not stop it; it deals 30, knocks down and starts the back-slide.
-        if (collision.gameObject.name == "RedPlasmaGunMobile(Clone)" && !caido && !cubriendo)
+        // A block stops the plasma projectile too; otherwise it deals 30, knocks down and starts the
+        // back-slide.
+        if (collision.gameObject.name == "RedPlasmaGunMobile(Clone)" && !caido && !cubrido)
         {
 
             ataque = false;

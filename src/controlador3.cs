@@ -613,7 +613,7 @@ corriendo = false;
 
 
         // The slime projectile deals 30, knocks the fighter down and starts the knockback.
-        if (collision.gameObject.name == "SlimeBallMobile(Clone)" && caido == false && cubriendo == false)
+        if (collision.gameObject.name == "SlimeBallMobile(Clone)" && caido == false && cubrido == false)
         {
             ataque = false;
             ataque2 = false;
