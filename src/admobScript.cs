@@ -82,6 +82,11 @@ public class admobScript : MonoBehaviour {
 		bannerView.Hide();
 	}
 	
+	void OnDestroy() {
+		bannerView.Destroy();
+		interstitial.Destroy();
+	}
+	
 	#region Banner callback handlers
 	
 	public void HandleAdLoaded(object sender, EventArgs args) {
@@ -132,6 +137,9 @@ public class admobScript : MonoBehaviour {
 	
 	public void HandleInterstitialClosed(object sender, EventArgs args) {
 		MonoBehaviour.print("HandleInterstitialClosed event received");
+		// An interstitial shows once, so the next one is asked for here.
+		interstitial.Destroy();
+		RequestInterstitial();
 	}
 	
 	public void HandleInterstitialLeftApplication(object sender, EventArgs args) {

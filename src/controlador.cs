@@ -235,11 +235,11 @@ public class controlador : MonoBehaviour {
 	
 						tiempopoder = tiempopoder + 1 * Time.deltaTime;//siempre checo la energía
 			
-						// Regeneration adds 50 without clamping, so poder of 230 becomes 280 and
-						// the power bar overflows its 256 width.
+						// Regeneration adds 50, up to the 256 that poder and the power bar start
+						// at.
 						if (tiempopoder > 5 && poder < 256) {//despues de 5 segundos la regenero
-								poder = poder + 50;
-								barravida.vida3 = barravida.vida3 + 50;
+								poder = Mathf.Min (poder + 50, 256);
+								barravida.vida3 = Mathf.Min (barravida.vida3 + 50, 256);
 								tiempopoder = 0;
 						}//cuando termina el poder
 			
@@ -407,7 +407,7 @@ public class controlador : MonoBehaviour {
 					if (ataque3) {
 							tiempoa3 = tiempoa3 + 1 * Time.deltaTime;
 							// ps2 keeps the special from firing again during its four-second
-							// state; it costs 150 even though the button needs only more than 50.
+							// state; it costs the 150 that the button asks for.
 							if ((tiempoa3 > 0.6f) && !ps2) {
 									pspoder3 = (GameObject)Instantiate (spoder3, new Vector3 (transform.position.x + 1.5f, transform.position.y + 0.1f, -10), spoder3.transform.rotation);
 									pspoder2 = (GameObject)Instantiate (spoder2, new Vector3 (transform.position.x + 1.5f, transform.position.y, -10), spoder3.transform.rotation);
@@ -466,7 +466,7 @@ public class controlador : MonoBehaviour {
 			
 					//AQUI SE CHECAN CONTROLES
 					//C PARA CUBRIR
-					if (mButtonC.isDown && !cubrido) {
+					if (mButtonC.isDown && !cubrido && poder >= 20) {
 							pecubriendo = (GameObject)Instantiate (ecubriendo, new Vector3 (transform.position.x, transform.position.y, -10), ecubriendo.transform.rotation);
 			
 							cubrido = true;
@@ -481,16 +481,19 @@ public class controlador : MonoBehaviour {
 				
 							anim.CrossFade ("attack01");
 							ataque = true;
+							tiempoataque = 0;
 							slah = true;
 				
 					}
 			
 			
 					//CONTROL PARA EL ATAQUE NORMAL 1;
-					if (mButtonA.isDown && !ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder > 50) {
+					if (mButtonA.isDown && !ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder >= 150) {
 				
 							anim.CrossFade ("angry");
 							ataque3 = true;
+							tiempoa3 = 0;
+							ps2 = false;
 				
 					}
 			
@@ -500,8 +503,10 @@ public class controlador : MonoBehaviour {
 				
 							anim.CrossFade ("attack02");
 							ataque4 = true;
+							tiempoa4 = 0;
 							golpe = 2;
 							pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+							bpspatada = true;
 					}//controla el ataque4 como el anterior
 			
 					//AQUI CONTROLAMOS ESPCIAL PARA ATACAR
@@ -509,6 +514,7 @@ public class controlador : MonoBehaviour {
 				
 							anim.CrossFade ("attack03");
 							ataque2 = true;
+							tiempoa2 = 0;
 							golpe = 4;
 							pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
 					}//controlamos el especial
@@ -518,6 +524,7 @@ public class controlador : MonoBehaviour {
 				
 							anim.CrossFade ("attack02");
 							ataque = true;
+							tiempoataque = 0;
 							golpe = 1;
 							psespada = (GameObject)Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
 							bsespada = true;

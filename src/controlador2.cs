@@ -151,13 +151,13 @@ public class controlador2 : MonoBehaviour {
             }
             else
             {
-                // Adds 50 power every five seconds while below 256, so it can overshoot: 226
-                // becomes 276.
+                // Adds 50 power every five seconds while below 256, up to 256: 226 becomes
+                // 256.
                 tiempopoder = tiempopoder + 1 * Time.deltaTime;
                 if (tiempopoder > 5 && poder < 256)
                 {
-                    poder = poder + 50;
-                    barravida2.vida3 += 50;
+                    poder = Mathf.Min(poder + 50, 256);
+                    barravida2.vida3 = Mathf.Min(barravida2.vida3 + 50, 256);
                     tiempopoder = 0f;
                 }
                 // Publishes this frame's position for code that reads x and game2.xw.
@@ -308,9 +308,8 @@ public class controlador2 : MonoBehaviour {
                         tiempoa2 = 0f;
                     }
                 }
-                // The special spawns its projectile once at 0.6 s, guarded by ps2, and costs 150
-                // power although the press only requires more than 50, so power can become
-                // negative.
+                // The special spawns its projectile once at 0.6 s, guarded by ps2, and costs the
+                // 150 power that the press requires.
                 if (ataque3)
                 {
                     tiempoa3 = tiempoa3 + 1 * Time.deltaTime;
@@ -366,9 +365,9 @@ public class controlador2 : MonoBehaviour {
                         tiempoataque = 0f;
                     }
                 }
-                // Blocking has no state or power check other than cubrido, so it can start during
-                // attacks or while down; each press costs 20 power and holds for one second.
-                if (mButtonC.isDown && !cubrido)
+                // Blocking has no state check other than cubrido, so it can start during attacks
+                // or while down; each press needs and costs 20 power and holds for one second.
+                if (mButtonC.isDown && !cubrido && poder >= 20)
                 {
                     pecubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y , -10), ecubriendo.transform.rotation) as GameObject;
                     cubrido = true;
@@ -379,25 +378,29 @@ public class controlador2 : MonoBehaviour {
                 {
                     anim.CrossFade("attack01");
                     ataque = true;
+                    tiempoataque = 0f;
                     slah = true;
 
                 }
                 // Button A starts the special; its power cost is taken later in the ataque3 block.
-                if (mButtonA.isDown && !ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder > 50)
+                if (mButtonA.isDown && !ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && poder >= 150)
                 {
                     anim.CrossFade("angry");
                     ataque3 = true;
+                    tiempoa3 = 0f;
+                    ps2 = false;
 
                 }
                 // Button D sets ataque4, which blocks other actions for 1.24 s. It spawns a kick
-                // effect but never sets bpspatada, so that effect is not destroyed by the sound
-                // timer.
+                // effect and sets bpspatada, so the sound timer destroys that effect.
                 if (mButtonD.isDown && !ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido)
                 {
                     anim.CrossFade("attack02");
                     ataque4 = true;
+                    tiempoa4 = 0f;
                     golpe = 2;
                     pspatada = Instantiate(spatada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation) as GameObject;
+                    bpspatada = true;
 
                 }
 
@@ -409,6 +412,7 @@ public class controlador2 : MonoBehaviour {
                 {
                     anim.CrossFade("attack03");
                     ataque2 = true;
+                    tiempoa2 = 0f;
                     golpe = 4;
                     pspatada = Instantiate(spatada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation) as GameObject;
 
@@ -419,6 +423,7 @@ public class controlador2 : MonoBehaviour {
                 {
                     anim.CrossFade("attack02");
                     ataque = true;
+                    tiempoataque = 0f;
                     golpe = 1;
 
                     psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation) as GameObject;

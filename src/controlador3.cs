@@ -217,12 +217,12 @@ corriendo = false;
             {
                 
                 tiempopoder += 1f * Time.deltaTime;
-                // Power regenerates 50 every 5 seconds while below 256. It can end above 256, for
-                // example 236 becomes 286.
+                // Power regenerates 50 every 5 seconds while below 256, up to 256: for example
+                // 236 becomes 256.
                 if (tiempopoder > 5f && poder < 256)
                 {
-                    poder += 50f;
-                    barravida3.vida3 += 50;
+                    poder = Mathf.Min(poder + 50f, 256f);
+                    barravida3.vida3 = Mathf.Min(barravida3.vida3 + 50, 256);
                     tiempopoder = 0;
                 }
                 // game3.xw gives the opponent script this fighter's position for its distance
@@ -455,7 +455,7 @@ corriendo = false;
 
                 // A block costs 20 power. cubrido lets it repeat at most once per second and makes
                 // fist hits miss in OnCollisionEnter.
-                if (mButtonC.isDown && cubrido == false)
+                if (mButtonC.isDown && cubrido == false && poder >= 20)
                 {
                     pecubriendo = (GameObject)Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y, -10), ecubriendo.transform.rotation);
                     cubrido = true;
@@ -473,24 +473,30 @@ corriendo = false;
                 {
                     anim.CrossFade("attack01");
                     ataque = true;
+                    tiempoataque = 0;
                     slah = true;
 
                 }
 
-                // The A and F moves also need more than 50 power at the moment of the press.
-                if (mButtonA.isDown && ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && poder > 50)
+                // The A move also needs the 150 power it costs, and F more than 50, at the moment
+                // of the press.
+                if (mButtonA.isDown && ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && poder >= 150)
                 {
                     anim.CrossFade("angry");
 
                     ataque3 = true;
+                    tiempoa3 = 0;
+                    ps2 = false;
                 }
 
                 if (mButtonD.isDown && ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false)
                 {
                     anim.CrossFade("attack02");
                     ataque4 = true;
+                    tiempoa4 = 0;
                     golpe = 2;
                     pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    bpspatada = true;
 
                     
 
@@ -499,6 +505,7 @@ corriendo = false;
                 {
                     anim.CrossFade("attack03");
                     ataque2 = true;
+                    tiempoa2 = 0;
                     golpe = 4;
                     pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                 }
@@ -507,6 +514,7 @@ corriendo = false;
                 {
                     anim.CrossFade("attack02");
                     ataque = true;
+                    tiempoataque = 0;
                     golpe = 1;
                     psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                     bsespada = true;

@@ -192,7 +192,7 @@ public class enemy : MonoBehaviour
                     barravida.vida2 += 50;
                     anim.CrossFade("Recover");
                     caido = true;
-                    pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, 11.33f), Sangrepokita.transform.rotation);
+                    pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -11.33f), Sangrepokita.transform.rotation);
                     controlador.pespecial = false;
                 }
 
@@ -309,6 +309,7 @@ public class enemy : MonoBehaviour
                     {
                         anim.CrossFade("Standby");
                         parado = true;
+                        tiempoparado = 0;
                         slah = false;
                     }
 
@@ -317,6 +318,7 @@ public class enemy : MonoBehaviour
                     {
                         anim.CrossFade("Roar");
                         ataque = true;
+                        tiempoaccion = 0;
                         pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x - 1, transform.position.y + 1.8f, -10), spoder.transform.rotation);
                         
 
@@ -329,6 +331,7 @@ public class enemy : MonoBehaviour
                         anim.CrossFade("Attack7");
                         pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
                         ataque2 = true;
+                        tiempoa2 = 0;
                         bpspatada = true;
                         if (slah == false)
                         {
@@ -345,6 +348,8 @@ public class enemy : MonoBehaviour
                         anim.CrossFade("Attack1");
                         pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x+2, transform.position.y, -10.33f), sespada.transform.rotation);
                         ataque3 = true;
+                        tiempoa3 = 0;
+                        bpspatada = true;
                         slah = false;
 
                     }
@@ -352,7 +357,10 @@ public class enemy : MonoBehaviour
                     {
                         anim.CrossFade("Attack2");
                         ataque4 = true;
+                        tiempoa4 = 0;
+                        actip2 = false;
                         slah = true;
+                        tiempogolpe = 0;
                     }
 
 

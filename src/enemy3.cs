@@ -230,7 +230,7 @@ public class enemy3 : MonoBehaviour
                     barravida3.vida2 = barravida3.vida2 + 50;
                     anim.CrossFade("recover");
                     caido = true;
-                    pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, 11.33f), Sangrepokita.transform.rotation);
+                    pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -11.33f), Sangrepokita.transform.rotation);
                     controlador3.pespecial = false;
                 }
 
@@ -343,12 +343,14 @@ public class enemy3 : MonoBehaviour
                     {
                         anim.CrossFade("Standby");//lo hace entre .6 y 1 hace un standby
                         parado = true;
+                        tiempoparado = 0f;
                         slah = false;
                     }
                     if (accion > .1f && accion < .2f)
                     {
                         anim.CrossFade("Roar");//entre .1 y .2 hace el ataque de rugir 
                         ataque = true;
+                        tiempoaccion = 0f;
                         pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x - 2, transform.position.y + 1.8f, -10f), spoder.transform.rotation);
                         slah = false;
                     }
@@ -359,11 +361,13 @@ public class enemy3 : MonoBehaviour
                         // queues the sla follow-up.
                         pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10f), sespada.transform.rotation);
                         ataque2 = true;
+                        tiempoa2 = 0f;
                         bpspatada = true;
                         if (slah == false)
                         {
                             slah = true;
                         }
+                        tiempogolpe = 0f;
                         bpspatada = true;
 
                     }
@@ -372,6 +376,8 @@ public class enemy3 : MonoBehaviour
                         anim.CrossFade("Attack30");//hace el ataque de patada
                         pspatada = (GameObject)Instantiate(spatada, new Vector3(transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
                         ataque3 = true;
+                        tiempoa3 = 0f;
+                        bpspatada = true;
                         slah = false;
                     }
                     if (accion > .5f && accion < .6f)
@@ -380,6 +386,8 @@ public class enemy3 : MonoBehaviour
                         {
                             anim.CrossFade("Attack2"); //hace el ataque de descargar la energia cosmica
                             ataque4 = true;
+                            tiempoa4 = 0f;
+                            actip2 = false;
                             slah = false;
                         }
                     }

@@ -25,7 +25,7 @@ public class menus
     }
 
     [Fact]
-    public void los_anuncios_cargan_al_empezar_y_el_intersticial_se_muestra_una_vez()
+    public void los_anuncios_cargan_al_empezar_y_el_intersticial_se_vuelve_a_pedir_al_cerrarse()
     {
         TextWriter consola = Console.Out;
         StringWriter salida = new StringWriter();
@@ -47,6 +47,9 @@ public class menus
             "HandleInterstitialLoaded event received.",
             "HandleInterstitialOpened event received",
             "HandleInterstitialClosed event received",
-            "Interstitial is not ready yet." }, salida.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
+            "HandleInterstitialLoaded event received.",
+            "HandleInterstitialOpened event received",
+            "HandleInterstitialClosed event received",
+            "HandleInterstitialLoaded event received." }, salida.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
     }
 }

@@ -27,7 +27,7 @@ public class reglas
     }
 
     [Theory, InlineData(1), InlineData(5), InlineData(7)]
-    public void ButtonA_y_ButtonF_piden_mas_de_50_de_poder(int escena)
+    public void ButtonA_pide_150_de_poder_y_ButtonF_mas_de_50(int escena)
     {
         nivel n = prueba.cargar(escena);
         // Out of reach, the opponent can't knock the player down meanwhile.
@@ -47,12 +47,37 @@ public class reglas
         prueba.boton("ButtonF", false);
         Assert.NotEqual("angry", prueba.anim("player"));
         Assert.NotEqual("attack03", prueba.anim("player"));
-        // Five seconds in, power is back above 50 and ButtonF works.
+        // Five seconds in, power is back to 96: short of the special, enough for ButtonF.
         prueba.frames(60);
         Assert.Equal(46 + 50, n.vida3);
+        prueba.boton("ButtonA", true);
+        prueba.frames(1);
+        prueba.boton("ButtonA", false);
+        Assert.NotEqual("angry", prueba.anim("player"));
         prueba.boton("ButtonF", true);
         prueba.frames(1);
         Assert.Equal("attack03", prueba.anim("player"));
+    }
+
+    [Theory, InlineData(1), InlineData(5), InlineData(7)]
+    public void un_golpe_tras_lanzar_el_especial_no_anula_el_siguiente(int escena)
+    {
+        nivel n = prueba.cargar(escena);
+        prueba.objeto("enemy").transform.position = new Vector3(1000, 0, 0);
+        prueba.boton("ButtonA", true);
+        prueba.frames(1);
+        prueba.boton("ButtonA", false);
+        prueba.frames(40);
+        Assert.Equal(50, n.vida2);
+        // The hit cuts the special's four seconds short; five seconds in, power is back to 156.
+        prueba.golpear("player", "Bip01_L_Finger1Nub");
+        prueba.frames(300);
+        prueba.boton("ButtonA", true);
+        prueba.frames(1);
+        prueba.boton("ButtonA", false);
+        Assert.Equal("angry", prueba.anim("player"));
+        prueba.frames(40);
+        Assert.Equal(100, n.vida2);
     }
 
     [Theory, InlineData(1), InlineData(5), InlineData(7)]
@@ -74,6 +99,7 @@ public class reglas
     public void el_especial_del_oponente_tumba_al_jugador(int escena)
     {
         nivel n = prueba.cargar(escena);
+        prueba.frames(1);
         prueba.hasta(() => n.vida < 300, 3600);
         Assert.Equal(300 - n.especial, n.vida);
         Assert.Equal("recover", prueba.anim("player"));
@@ -81,5 +107,34 @@ public class reglas
         prueba.boton("ButtonB", true);
         prueba.frames(1);
         Assert.Equal("recover", prueba.anim("player"));
+    }
+
+    [Theory, InlineData(1, "Attack2", 90), InlineData(5, "Attack1", 30), InlineData(7, "Attack1", 30)]
+    public void el_tajo_del_oponente_sale_con_su_retraso_cada_vez(int escena, string movimiento, int retraso)
+    {
+        prueba.cargar(escena);
+        prueba.hasta(() => prueba.anim("enemy") == movimiento, 3600);
+        prueba.hasta(() => prueba.anim("enemy") != movimiento, 3600);
+        prueba.hasta(() => prueba.anim("enemy") == movimiento, 3600);
+        int tajos = Engine.objects.FindAll(o => o.name == "sla(Clone)").Count;
+        prueba.frames(retraso - 5);
+        Assert.Equal(tajos, Engine.objects.FindAll(o => o.name == "sla(Clone)").Count);
+        prueba.frames(10);
+        Assert.Equal(tajos + 1, Engine.objects.FindAll(o => o.name == "sla(Clone)").Count);
+    }
+
+    [Theory, InlineData(1, "Attack2"), InlineData(5, "Attack20"), InlineData(7, "Attack2")]
+    public void un_golpe_tras_el_especial_del_oponente_no_anula_el_siguiente(int escena, string especial)
+    {
+        nivel n = prueba.cargar(escena);
+        prueba.hasta(() => prueba.anim("enemy") == especial, 3600);
+        prueba.frames(90);
+        Assert.Equal(300 - n.especial, n.vida);
+        // The hit lands after the launch and before the move ends.
+        prueba.golpear("enemy", "achar");
+        prueba.hasta(() => prueba.anim("enemy") != especial, 3600);
+        prueba.hasta(() => prueba.anim("enemy") == especial, 3600);
+        prueba.frames(90);
+        Assert.Equal(300 - 2 * n.especial, n.vida);
     }
 }

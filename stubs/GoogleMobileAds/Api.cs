@@ -49,6 +49,8 @@ namespace GoogleMobileAds.Api
         public void Show() { shown = true; }
 
         public void Hide() { shown = false; }
+
+        public void Destroy() { shown = false; }
     }
 
     public class InterstitialAd
@@ -68,6 +70,8 @@ namespace GoogleMobileAds.Api
         }
 
         public bool IsLoaded() { return cargado; }
+
+        public void Destroy() { cargado = false; }
 
         public void Show()
         {

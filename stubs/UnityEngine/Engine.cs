@@ -28,9 +28,14 @@ namespace UnityEngine
             report?.Invoke(line);
         }
 
-        // The running scene's objects go, the new one is built and each behaviour gets Awake.
+        // The running scene's objects go, each started behaviour with OnDestroy, the new one is
+        // built and each behaviour gets Awake.
         public static void Load(int index)
         {
+            foreach (MonoBehaviour b in started)
+            {
+                Call(b, "OnDestroy");
+            }
             objects.Clear();
             started.Clear();
             scene = index;

@@ -94,6 +94,13 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
     }
 
+    public static class Mathf
+    {
+        public static float Min(float a, float b) { return a < b ? a : b; }
+
+        public static int Min(int a, int b) { return a < b ? a : b; }
+    }
+
     public static class Random
     {
         static System.Random generador = new System.Random();
