@@ -10,9 +10,7 @@ public class pelea
     public void el_especial_de_ButtonA_cuesta_150_de_poder_y_quita_50_al_oponente(int escena)
     {
         nivel n = prueba.cargar(escena);
-        prueba.boton("ButtonA", true);
-        prueba.frames(1);
-        prueba.boton("ButtonA", false);
+        prueba.pulsar("ButtonA");
         Assert.Equal("angry", prueba.anim("player"));
         prueba.frames(40);
         Assert.Equal(256 - 150, n.vida3);

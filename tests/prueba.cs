@@ -91,6 +91,14 @@ public static class prueba
         objeto("controls").GetComponent<FastControlsRenderer>().GetButtonByName(nombre).isDown = abajo;
     }
 
+    // A tap of one frame on the button.
+    public static void pulsar(string nombre)
+    {
+        boton(nombre, true);
+        frames(1);
+        boton(nombre, false);
+    }
+
     public static void golpear(string luchador, string nombre, int veces = 1)
     {
         for (int i = 0; i < veces; i++)

@@ -11,9 +11,7 @@ public class reglas
     {
         nivel n = prueba.cargar(escena);
         prueba.frames(1);
-        prueba.boton("ButtonC", true);
-        prueba.frames(1);
-        prueba.boton("ButtonC", false);
+        prueba.pulsar("ButtonC");
         Assert.Equal(236, n.vida3);
         prueba.golpear("player", "Bip01_L_Finger1Nub");
         prueba.golpear("player", n.proyectil);
@@ -50,9 +48,7 @@ public class reglas
         // Five seconds in, power is back to 96: short of the special, enough for ButtonF.
         prueba.frames(60);
         Assert.Equal(46 + 50, n.vida3);
-        prueba.boton("ButtonA", true);
-        prueba.frames(1);
-        prueba.boton("ButtonA", false);
+        prueba.pulsar("ButtonA");
         Assert.NotEqual("angry", prueba.anim("player"));
         prueba.boton("ButtonF", true);
         prueba.frames(1);
@@ -64,17 +60,13 @@ public class reglas
     {
         nivel n = prueba.cargar(escena);
         prueba.objeto("enemy").transform.position = new Vector3(1000, 0, 0);
-        prueba.boton("ButtonA", true);
-        prueba.frames(1);
-        prueba.boton("ButtonA", false);
+        prueba.pulsar("ButtonA");
         prueba.frames(40);
         Assert.Equal(50, n.vida2);
         // The hit cuts the special's four seconds short; five seconds in, power is back to 156.
         prueba.golpear("player", "Bip01_L_Finger1Nub");
         prueba.frames(300);
-        prueba.boton("ButtonA", true);
-        prueba.frames(1);
-        prueba.boton("ButtonA", false);
+        prueba.pulsar("ButtonA");
         Assert.Equal("angry", prueba.anim("player"));
         prueba.frames(40);
         Assert.Equal(100, n.vida2);
@@ -84,9 +76,7 @@ public class reglas
     public void el_poder_vuelve_de_50_en_50_cada_5_segundos(int escena)
     {
         nivel n = prueba.cargar(escena);
-        prueba.boton("ButtonA", true);
-        prueba.frames(1);
-        prueba.boton("ButtonA", false);
+        prueba.pulsar("ButtonA");
         prueba.frames(295);
         Assert.Equal(106, n.vida3);
         prueba.frames(10);
@@ -116,11 +106,12 @@ public class reglas
         prueba.hasta(() => prueba.anim("enemy") == movimiento, 3600);
         prueba.hasta(() => prueba.anim("enemy") != movimiento, 3600);
         prueba.hasta(() => prueba.anim("enemy") == movimiento, 3600);
-        int tajos = Engine.objects.FindAll(o => o.name == "sla(Clone)").Count;
+        int tajos() => Engine.objects.FindAll(o => o.name == "sla(Clone)").Count;
+        int antes = tajos();
         prueba.frames(retraso - 5);
-        Assert.Equal(tajos, Engine.objects.FindAll(o => o.name == "sla(Clone)").Count);
+        Assert.Equal(antes, tajos());
         prueba.frames(10);
-        Assert.Equal(tajos + 1, Engine.objects.FindAll(o => o.name == "sla(Clone)").Count);
+        Assert.Equal(antes + 1, tajos());
     }
 
     [Theory, InlineData(1, "Attack2"), InlineData(5, "Attack20"), InlineData(7, "Attack2")]
